@@ -42,6 +42,9 @@ namespace DayPilot.Views
             if (Height.HasValue)
                 calendar.Height = Height.Value;
 
+            if (Width.HasValue)
+                calendar.Width = Width.Value;
+
             if (!string.IsNullOrEmpty(HourFontSize))
                 calendar.HourFontSize = HourFontSize;
 
