@@ -1,0 +1,1 @@
+<%@ Application Inherits="DayPilot.MvcApplication" Language="C#" %>
