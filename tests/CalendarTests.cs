@@ -30,6 +30,12 @@ namespace DayPilot.Tests
         }
 
         [Fact]
+        public void ServedAboutPageShowsItsHeading()
+        {
+            Assert.Contains("<h1>About</h1>", Get("/Home/About"));
+        }
+
+        [Fact]
         public void EventsLandInTheirDaysColumnsAndOutsideOnesAreLeftOut()
         {
             DateTime day = new DateTime(2026, 3, 2);
