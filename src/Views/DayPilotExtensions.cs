@@ -21,33 +21,33 @@ namespace DayPilot.Views
         /// </summary>
         public static string DayPilot(this HtmlHelper helper, DayPilotData model, DayPilotViewOptions options)
         {
-            var c =  new DayPilotCalendar();
+            var calendar = new DayPilotCalendar();
 
             if(model != null)
             {
-                model.CopyTo(c);
+                model.CopyTo(calendar);
             }
 
 	        if (options != null)
 	        {
-		        options.CopyTo(c);
+		        options.CopyTo(calendar);
 	        }
 
-	        var b = new StringBuilder();
+	        var html = new StringBuilder();
 
-	        // Disposing the writers leaves b usable, so the closing tag can still be appended
+	        // Disposing the writers leaves html usable, so the closing tag can still be appended
 	        // after the calendar markup.
-	        b.Append("<div class=\"dayPilot\">");
-	        using (var writer = new StringWriter(b))
+	        html.Append("<div class=\"dayPilot\">");
+	        using (var writer = new StringWriter(html))
 	        {
 		        using (var tw = new HtmlTextWriter(writer))
 		        {
-			        c.RenderControl(tw);
+			        calendar.RenderControl(tw);
 		        }
 	        }
-	        b.Append("</div>");
+	        html.Append("</div>");
 
-	        return b.ToString();
+	        return html.ToString();
         }
     }
 }
