@@ -40,15 +40,12 @@ namespace DayPilot.Controllers
 			                                                              });
 
 	        // Two days from today, which matches the 0–46 hour range above.
-	        var newData = new DayPilotData
+			return View(new DayPilotData
 	                      {
 			              StartDate = DateTime.Today,
 	                      Days = 2,
 	                      Data = data
-	                      };
-
-
-			return View(newData);
+	                      });
         }
 
         public ActionResult About()
